@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace koltsegvetes
+{
+    public partial class App : Application
+    {
+    }
+
+}
