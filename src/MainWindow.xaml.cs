@@ -26,7 +26,7 @@ namespace koltsegvetes
             if (transactions.SelectedItem != null)
             {
                 // Read the value before removing the item, because removal clears the selection.
-                // Expense items are stored with a leading minus, so subtracting "-500" adds 500
+                // Expense items are stored negated, so subtracting "-500" adds 500
                 // back.
                 int oldBalance = Convert.ToInt32(transactions.SelectedValue);
                 transactions.Items.RemoveAt(transactions.SelectedIndex);
@@ -60,9 +60,9 @@ namespace koltsegvetes
                 bool isInt = Int32.TryParse(amountTextBox.Text, out int number);
                 if (isInt)
                 {
-                    // The minus prefix lets deletion reverse the expense through the same
+                    // The negated amount lets deletion reverse the expense through the same
                     // subtraction.
-                    transactions.Items.Add("-" + amountTextBox.Text);
+                    transactions.Items.Add((-number).ToString());
                     currentBalance -= number;
                     balance.Text = $"{currentBalance} Ft";
                 }
