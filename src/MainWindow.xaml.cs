@@ -27,10 +27,10 @@ namespace koltsegvetes
                 // Read the value before removing the item, because removal clears the selection.
                 // Expense items are stored negated, so subtracting "-500" adds 500
                 // back.
-                int oldBalance = Convert.ToInt32(transactions.SelectedValue);
+                int removedAmount = Convert.ToInt32(transactions.SelectedValue);
                 transactions.Items.RemoveAt(transactions.SelectedIndex);
                 transactions.Items.Refresh();
-                currentBalance -= oldBalance;
+                currentBalance -= removedAmount;
                 balance.Text = $"{currentBalance} Ft";
             }
             transactions.SelectedItem = null;
