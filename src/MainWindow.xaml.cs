@@ -45,7 +45,7 @@ namespace koltsegvetes
                 {
                     // The text is stored as typed, so deleting it later parses the same string
                     // back.
-                    transactions.Items.Add(amountTextBox.Text ?? "");
+                    transactions.Items.Add(amountTextBox.Text);
                     currentBalance += number;
                     balance.Text = $"{currentBalance} Ft";
                 }
